@@ -24,7 +24,7 @@ namespace TorneFen
                 }
             }
 
-            var splash = new SplashWindow { };
+            var splash = new SplashWindow();
             splash.Show();
             // Yields so the splash can render before MainWindow's constructor runs.
             await Task.Delay(200);
